@@ -17,7 +17,7 @@ namespace uninstall
         {
 
 
-            Process procChild = new Process();
+            using Process procChild = new Process();
             procChild.StartInfo.FileName = "msiexec.exe";
             // Trims whitespace and strips embedded quotes so each code stays one quoted argument;
             // "/x" uninstalls by product code and "/q" runs without UI.
