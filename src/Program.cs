@@ -13,7 +13,7 @@ namespace uninstall
 
 
         }
-        static void uninstall(string pid)
+        static void uninstall(string productCode)
         {
 
 
@@ -21,17 +21,17 @@ namespace uninstall
             procChild.StartInfo.FileName = "msiexec.exe";
             // Trims whitespace and strips embedded quotes so each code stays one quoted argument;
             // "/x" uninstalls by product code and "/q" runs without UI.
-            procChild.StartInfo.Arguments = "/x \"" + pid.Trim().Replace("\"", string.Empty) + "\" /q";
+            procChild.StartInfo.Arguments = "/x \"" + productCode.Trim().Replace("\"", string.Empty) + "\" /q";
             procChild.Start();
             // Waiting keeps removals sequential.
             procChild.WaitForExit();
         }
         
-        static void rununinstall(IEnumerable<string> pids)
+        static void rununinstall(IEnumerable<string> productCodes)
         {
-            foreach (var p in pids)
+            foreach (var productCode in productCodes)
             {
-                uninstall(p);
+                uninstall(productCode);
             }
         
         }
